@@ -89,9 +89,8 @@ public class menuButton : MonoBehaviour {
 				if (gui.HitTest(Input.mousePosition)) {
 					if (Input.GetMouseButtonUp(0)) {
 						if (isMenu) {
-							// Desktop clicks play the sound without checking
-							// soundHandlerScript.Sfx, unlike touch.
-							MainMenuScript.instance.buttonSound.Play();
+							// Desktop clicks play the sound only with sound effects on, as touch does.
+							if (soundHandlerScript.Sfx) MainMenuScript.instance.buttonSound.Play();
 							MainMenuScript.instance.callFunction(this.name);
 						}
 						else {

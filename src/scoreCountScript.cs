@@ -163,7 +163,7 @@ public class scoreCountScript : MonoBehaviour {
 			}
 			if(dist >= 101)
 			{
-				Main.unlockAchievement("ACHIEVEMENT_ID_DISTANCE_81");
+				Main.unlockAchievement("ACHIEVEMENT_ID_DISTANCE_101");
 			}
 			
 			// Truncates, so 80.9 m is shown as 80 m.
