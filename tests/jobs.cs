@@ -141,8 +141,9 @@ public class jobs : play {
 		Assert.True(find<humanScript>("enemy1").alert);
 		humanScript first = find<humanScript>("rusher(Clone)");
 		Assert.True(first.alert && first.moving);
+		run("key space");
 		Assert.Equal(4, main.activeMission.enemyNum);
-		run("frames 29");
+		run("frames 27");
 		Assert.Single(Object.FindObjectsOfType<humanScript>(), h => h.name == "rusher(Clone)");
 		run("frames 2");
 		Assert.Equal(2, Object.FindObjectsOfType<humanScript>().Count(h => h.name == "rusher(Clone)"));
