@@ -60,7 +60,7 @@ public class Main : MonoBehaviour {
 			weapons[weapon].SetActive(true);
 			zoom = 0;
 			aimCam.fieldOfView = zoomSteps[0];
-			soundHandlerScript.instance.playSound3DbyID(aimCam.transform.position, soundHandlerScript.DEPLOY_WEAPON);
+			soundHandlerScript.instance.playSound2D(soundHandlerScript.instance.deployWeapon);
 			break;
 		case "rate_star1": rateBox.submitStar1(); break;
 		case "rate_star2": rateBox.submitStar2(); break;
@@ -110,7 +110,11 @@ public class Main : MonoBehaviour {
 			activeMission.enemyNum--;
 			scoreCount.add(killScore, hit.distance * MeterMulti, target.moving, part);
 			soundHandlerScript.instance.playSound3DbyID(hit.point, part == "nut" ? soundHandlerScript.NUT_SHOT : soundHandlerScript.DEAD);
-			if (activeMission.enemyNum == 0) rateBox.init();
+			// The last enemy ends the level.
+			if (activeMission.enemyNum == 0) {
+				radar.clearRadar();
+				rateBox.init();
+			}
 		}
 		else {
 			scoreCountScript.killStreak = 0;

@@ -160,6 +160,7 @@ public class jobs : play {
 		toGame();
 		run("key space");
 		Assert.NotNull(find<rateBoxHandler>("rateBox"));
+		Assert.Empty(EngineHost.draws);
 		string rated = run("click rate_star5", "click rate_submit", "click rate_submit");
 		Assert.Contains("store rating dialog asked for", rated);
 		Assert.Contains("URL opened: market://details?id=com.example.snipershooter3d", rated);
