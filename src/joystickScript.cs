@@ -7,7 +7,7 @@ using UnityEngine;
 public class joystickScript : MonoBehaviour {
 	private Main main;
 	private GUITexture gui;
-	private int touchID;
+	private static int touchID;
 	public static Vector2 zeroPoint = new Vector2(0f, -0.3f);
 	public static bool isJoystick = true;
 	/// <summary>

@@ -12,9 +12,11 @@ public class muzzleScript : MonoBehaviour {
 	/// Starts at 2, so muzzles needs at least 3 sprites or the first shot indexes out of range.
 	/// </summary>
 	int count = 2;
+	Vector3 restPosition;
 	// Use this for initialization
 	void Start () {
 		spriter = GetComponent<SpriteRenderer>();
+		restPosition = gameObject.transform.localPosition;
 		gameObject.SetActive(false);
 	}
 	
@@ -26,6 +28,7 @@ public class muzzleScript : MonoBehaviour {
 	}
 	
 	public void showMuzzle() {
+		gameObject.transform.localPosition = restPosition;
 		Vector3 pos = gameObject.transform.position;
 		// center is indexed by the same count as muzzles, so both arrays need matching lengths.
 		Vector2 cent = center[count];

@@ -236,7 +236,7 @@ public class rateBoxHandler : MonoBehaviour {
 	void SendEmail()
     {
 		//create the mailto link
-    	string subj = MyEscapeURL(languangePack._active.rateEmailSubject);
+    	string subj = languangePack._active.rateEmailSubject;
 		string body = languangePack._active.rateEmailBody;
 		
 		
@@ -269,7 +269,7 @@ public class rateBoxHandler : MonoBehaviour {
 		
        	// Both subject and body are escaped; the raw '+' from EscapeURL would show as a literal
        	// plus in many mail clients.
-       	Application.OpenURL("mailto:" + email + "?subject=" + subj + "&body=" + MyEscapeURL(body));
+       	Application.OpenURL("mailto:" + email + "?subject=" + MyEscapeURL(subj) + "&body=" + MyEscapeURL(body));
     }
  
 	private string MyEscapeURL (string url)

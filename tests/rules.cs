@@ -61,7 +61,7 @@ public class rules : play {
 		rateBoxHandler box = main.rateBox;
 		Assert.Equal(new bool[] {true, true, false, false, false}, new GameObject[] {box.star1, box.star2, box.star3, box.star4, box.star5}.Select(s => s.activeSelf));
 		string sent = run("click rate_submit");
-		Assert.Contains("URL opened: mailto:support@studio.example?subject=3D%20Sniper%20Shooter%20feedbacks (Other)&body=", sent);
+		Assert.Contains("URL opened: mailto:support@studio.example?subject=3D%20Sniper%20Shooter%20feedbacks%20(Other)&body=", sent);
 		Assert.True(box.closePrompt.activeSelf && !box.submitStar.activeSelf);
 		Assert.Equal(0, PlayerPrefs.GetInt("needRate", 1));
 		box.init();
@@ -73,6 +73,7 @@ public class rules : play {
 	public void theMuzzleFlashCyclesAndHides () {
 		toGame();
 		SpriteRenderer flash = main.muzzles[0].GetComponent<SpriteRenderer>();
+		Vector3 rest = flash.transform.localPosition;
 		foreach (string sprite in new string[] {"muzzle3", "muzzle1", "muzzle2"}) {
 			main.touchBegan("fire_button");
 			Assert.Equal(sprite, flash.sprite.name);
@@ -81,6 +82,12 @@ public class rules : play {
 		Assert.True(flash.gameObject.activeSelf);
 		run("frames 1");
 		Assert.False(flash.gameObject.activeSelf);
+		// Offset and jitter start from the muzzle each shot, so the flash does not drift away.
+		for (int shot = 0; shot < 60; shot++) {
+			main.touchBegan("reload_button");
+			main.touchBegan("fire_button");
+			Assert.True((flash.transform.localPosition - rest).magnitude < .09f);
+		}
 	}
 
 	[Fact]
