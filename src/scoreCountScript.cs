@@ -53,7 +53,7 @@ public class scoreCountScript : MonoBehaviour {
 					Main.unlockAchievement("ACHIEVEMENT_ID_LEG_SHOT_100");
 				}
 				
-				info = languangePack._active.getText(9);
+				info = languangePack._active.getText(languangePack.LEG);
 				
 				break;
 			case "left_forearm":
@@ -71,12 +71,12 @@ public class scoreCountScript : MonoBehaviour {
 					Main.unlockAchievement("ACHIEVEMENT_ID_ARM_SHOT_100");
 				}
 				
-				info = languangePack._active.getText(10);
+				info = languangePack._active.getText(languangePack.ARM);
 				
 				break;
 			case "spine1":
 			case "nut":			
-				info = languangePack._active.getText(7);
+				info = languangePack._active.getText(languangePack.HEAD);
 				break;
 			case "head":
 				initScript.headShot++;
@@ -90,7 +90,7 @@ public class scoreCountScript : MonoBehaviour {
 					Main.unlockAchievement("ACHIEVEMENT_ID_HEAD_SHOT_100");
 				}
 				
-				info = languangePack._active.getText(7);
+				info = languangePack._active.getText(languangePack.HEAD);
 				
 				break;
 			default:
@@ -106,7 +106,7 @@ public class scoreCountScript : MonoBehaviour {
 					Main.unlockAchievement("ACHIEVEMENT_ID_BODY_SHOT_100");
 				}
 				
-				info = languangePack._active.getText(8);
+				info = languangePack._active.getText(languangePack.BODY);
 				
 				break;
 				
@@ -115,7 +115,7 @@ public class scoreCountScript : MonoBehaviour {
 			string bonus = string.Empty;
 			
 			if(moving)
-				bonus = bonus + languangePack._active.getText(6) + " ";
+				bonus = bonus + languangePack._active.getText(languangePack.MOVING_TARGET) + " ";
 			
 			if( initScript.bestRecord < dist )
 			{
