@@ -33,7 +33,7 @@ public class languangeButtonScript : MonoBehaviour {
 						Touch t = Input.GetTouch(touchCount);
 						// Only the topmost hitting touch is handled; setting touchCount to 0 ends
 						// the loop.
-						if (gui.HitTest((Vector3)t.position)) {
+						if (gui.HitTest(t.position)) {
 							touchCount = 0;
 							transform.localScale = overScale;
 							gui.color = colorSelect;

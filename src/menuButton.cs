@@ -43,7 +43,7 @@ public class menuButton : MonoBehaviour {
 					while(touchCount > 0) {
 						touchCount --;
 						Touch t = Input.GetTouch(touchCount);
-						if (gui.HitTest((Vector3)t.position)) {
+						if (gui.HitTest(t.position)) {
 							touchCount = 0;
 							transform.localScale = overScale;
 							gui.color = colorSelect;

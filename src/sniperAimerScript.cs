@@ -33,7 +33,7 @@ public class sniperAimerScript : MonoBehaviour {
 			// 101, shown as 1.01 x.
 			int magN = (int)(1 + 6000f / Main.instance.aimCam.fieldOfView);
 			
-			zoomTxt.text = ((float)magN/100f).ToString() + " x";
+			zoomTxt.text = (magN/100f).ToString() + " x";
 			
 			updateCount = 4;
 		}

@@ -87,16 +87,16 @@ public class soundHandlerScript : MonoBehaviour {
                 case DAMAGE:
                     // Random.Range with int bounds leaves out the maximum, so every element can be
                     // picked; an empty array throws.
-                    soundToPlay = damage[UnityEngine.Random.Range(0, damage.Length)];
+                    soundToPlay = damage[Random.Range(0, damage.Length)];
                     break;
                 case DEAD:
-                    soundToPlay = dead[UnityEngine.Random.Range(0, dead.Length)];
+                    soundToPlay = dead[Random.Range(0, dead.Length)];
                     break;
                 case METAL:
-                    soundToPlay = metal[UnityEngine.Random.Range(0, metal.Length)];
+                    soundToPlay = metal[Random.Range(0, metal.Length)];
                     break;
                 case RIC:
-                    soundToPlay = rics[UnityEngine.Random.Range(0, rics.Length)];
+                    soundToPlay = rics[Random.Range(0, rics.Length)];
                     break;
                 case SWOOSH:
                     soundToPlay = swoosh;

@@ -8,9 +8,9 @@ public class textScaling : MonoBehaviour {
 		{		
 			// Scales against an 800x480 base layout using the smaller ratio, so text always fits:
 			// at 1600x1200 the ratio is min(2, 2.5) = 2.
-			float ratio = Mathf.Min((float)Screen.width / (float)800, (float)Screen.height/(float)480);
+			float ratio = Mathf.Min(Screen.width / 800f, Screen.height / 480f);
 
-			guiText.fontSize = (int)(guiText.fontSize * (ratio));
+			guiText.fontSize = (int)(guiText.fontSize * ratio);
 
 			Vector2 pos = guiText.pixelOffset;
 			
