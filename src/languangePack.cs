@@ -1,5 +1,4 @@
 using UnityEngine;
-using System.Collections.Generic;
 
 /// <summary>
 /// Text table for one language; getTextDefault maps each id constant below to a field that can be
@@ -158,8 +157,6 @@ public class languangePack : MonoBehaviour {
 	/// reachable by field access.
 	/// </summary>
 	public string killStreak = "KillStreak", newRecord = "NEW RECORD!", hostageSaved = "hostage saved", hostageKilled = "Hostage killed", civilianKilled = "Civilian killed", random = "Random", share = "Share", shareText = "Play sniper shooter at games.example";
-	
-	private static Dictionary<string, int> cc;
 	
 	// Use this for initialization
 	void Start () {
