@@ -41,34 +41,34 @@ public class radarScript : MonoBehaviour {
 				} else {
 					Vector3 relative = Main.instance.aimCam.transform.InverseTransformPoint(human.transform.position);
 					
-					// Local icon size; enemies draw at 10 pixels and civilians (AI not 0) at 6.
-					float scale = 10;
+					// Icon size; enemies draw at 10 pixels and civilians (AI not 0) at 6.
+					float size = 10;
 					float dist = relative.x*relative.x + relative.z*relative.z;
 					Texture img;
 					if (dist >= divLimit) {
 						if (human.AI == 0) img = enemyFar;
 						else {
-							scale = 6;
+							size = 6;
 							img = civilianFar;
 						}
-						float angel = Mathf.Atan2(relative.z, relative.x);
-						relative.x = Mathf.Cos(angel)*range;
-						relative.z = Mathf.Sin(angel)*range;
+						float angle = Mathf.Atan2(relative.z, relative.x);
+						relative.x = Mathf.Cos(angle)*range;
+						relative.z = Mathf.Sin(angle)*range;
 						
-						Rect place = new Rect(centerX - scale/2 + relative.x, centerY - scale/2 - relative.z, scale, scale);
-						Vector2 pivot = new Vector2(place.x + scale/2, place.y + scale/2);
+						Rect place = new Rect(centerX - size/2 + relative.x, centerY - size/2 - relative.z, size, size);
+						Vector2 pivot = new Vector2(place.x + size/2, place.y + size/2);
 						// Rotation is undone right after drawing so later GUI calls are not
 						// rotated.
-						GUIUtility.RotateAroundPivot(-angel*180/Mathf.PI, pivot);
+						GUIUtility.RotateAroundPivot(-angle*180/Mathf.PI, pivot);
 						GUI.DrawTexture(place, img);
-						GUIUtility.RotateAroundPivot(angel*180/Mathf.PI, pivot);
+						GUIUtility.RotateAroundPivot(angle*180/Mathf.PI, pivot);
 					} else {
 						if (human.AI == 0) img = enemyNear;
 						else {
-							scale = 6;
+							size = 6;
 							img = civilianNear;
 						}
-						GUI.DrawTexture(new Rect(centerX - scale/2 + relative.x, centerY - scale/2 - relative.z, scale, scale), img);
+						GUI.DrawTexture(new Rect(centerX - size/2 + relative.x, centerY - size/2 - relative.z, size, size), img);
 					}
 					i++;
 				}

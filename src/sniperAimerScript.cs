@@ -13,13 +13,13 @@ public class sniperAimerScript : MonoBehaviour {
 		// The raycast and labels refresh only every fifth frame.
 		if(updateCount == 0)
 		{
-			RaycastHit dist;
+			RaycastHit hit;
 			
-			if( Physics.Raycast( Main.instance.aimCam.transform.position, Main.instance.aimCam.transform.forward * 1000f, out dist)	)
+			if( Physics.Raycast( Main.instance.aimCam.transform.position, Main.instance.aimCam.transform.forward * 1000f, out hit)	)
 			{
 			
 			// Main.MeterMulti turns world units into the metres shown.
-			int toShow = (int)(dist.distance * Main.MeterMulti);
+			int toShow = (int)(hit.distance * Main.MeterMulti);
 			
 			distanceTxt.text = toShow.ToString() + " m";
 			
